@@ -44,16 +44,15 @@ namespace cPage
                 //临时变量
                 int p4 = p1;//总页数，为了减少代码使用，加快速度
                 //整除结果
-                int _p5;
+                int p5;
                 if (p3 < p2)
                 {
-                    _p5 = 0;
+                    p5 = 0;
                 }
                 else
                 {
-                    _p5 = p3 / p2;
+                    p5 = p3 / p2;
                 }
-                int p5 = _p5;
                 //取余结果
                 int p6 = p3 % p2;
                 //控制余数为0时
