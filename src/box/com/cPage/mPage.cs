@@ -41,8 +41,6 @@ namespace cPage
             {
                 //当前页码
                 int p3 = pageIndex;
-                //临时变量
-                int p4 = p1;//总页数，为了减少代码使用，加快速度
                 //整除结果
                 int p5;
                 if (p3 < p2)
@@ -87,13 +85,13 @@ namespace cPage
                     {
                         s1 += " <a class='pagecolor pagenum' href='" + clink.Replace("[#p#]", Convert.ToString(p5 * p2 + i)) + "'>" + (p5 * p2 + i) + "</a> ";
                     }
-                    if (p5 * p2 + i == p4)
+                    if (p5 * p2 + i == p1)
                         break;
                 }
                 //---下一组--S
-                int p7 = p4 / p2;
+                int p7 = p1 / p2;
                 //控制余数为0时
-                if (p4 % p2 == 0)
+                if (p1 % p2 == 0)
                 {
                     p7--;
                 }
