@@ -31,7 +31,7 @@ namespace cPage
             if (pageIndex > p1)
                 pageIndex = p1;
             beginIndex = pageSize * (pageIndex - 1) + 1;
-            endIndex = pageSize * (pageIndex);
+            endIndex = pageSize * pageIndex;
 
             int p2 = pageNum;
             //拼装字符串
